@@ -40,9 +40,9 @@ public class UI_Pages_CorporateVideo : BasePage, System.Web.SessionState.IRequir
             rpthomeBanner.DataSource = BannerImg;
             rpthomeBanner.DataBind();
 
-            foreach (System.Web.UI.WebControls.RepeaterItem Type in rpthomeBanner.Items)
+            foreach (System.Web.UI.WebControls.RepeaterItem item in rpthomeBanner.Items)
             {
-                var _Img = ((System.Web.UI.WebControls.Image)(Type.FindControl("Imgbanner")));
+                var _Img = ((System.Web.UI.WebControls.Image)(item.FindControl("Imgbanner")));
                 _Img.Attributes["Class"] = "newSlideimg";
             }
         }
