@@ -22,7 +22,7 @@ public class UI_Pages_CorporateVideo : BasePage, System.Web.SessionState.IRequir
     }
     
     protected void Page_Load(object sender, System.EventArgs e) {
-        if ((IsPostBack == false)) {
+        if (!IsPostBack) {
             FillBanner();
         }
     }
